@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class ExitPauseScript : MonoBehaviour {
+
+	void Start () {
+	
+	}
+
+	void Update () {
+
+	}
+}

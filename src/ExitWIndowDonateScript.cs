@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class ExitWIndowDonateScript : MonoBehaviour {
+
+	public GameObject win;
+	private bool fl;
+
+	void Start () {
+	
+	}
+
+	void OnMouseDown () {
+		fl = true;
+	}
+
+	void Update () {
+		if(fl) {
+			win.GetComponent<UnityEngine.Animator>().SetBool ("animate", false);
+		}
+	}
+}

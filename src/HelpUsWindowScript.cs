@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class HelpUsWindowScript : MonoBehaviour {
+	void Start () {
+	
+	}
+
+	void Update () {
+		
+	}
+}
