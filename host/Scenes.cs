@@ -54,11 +54,9 @@ public static class Scenes {
 		Obj("LevelPanel", 0, 0, 0, false).AddComponent<levelpanelscript>();
 
 		Obj("EnterPortal", -5, -1).AddComponent<EnterPortalScript>().ExitPortal = Obj("ExitPortal", -5, 1.5f, 0, false);
-		GameObject wall = Obj("Wall", -2, -2.5f, 0, false);
-		wall.transform.localScale = new Vector3(0.2f, 1.5f, 1);
-		Obj("Charge", -2, -1).AddComponent<ChargeScript>().Wall6 = wall;
-		Obj("ChargePlatformH", 1, -1).AddComponent<ChargePlatformHScript>().platform = Platform("PlatformH", 1);
-		Obj("ChargePlatformV", 4, -1).AddComponent<ChargePlatformVScript>().platform = Platform("PlatformV", 4);
+		Obj("Charge", -2, -1).AddComponent<ChargeScript>().Wall6 = Obj("Wall", -2, -2.5f, 0, false);
+		Obj("ChargePlatformH", 1, -1).AddComponent<ChargePlatformHScript>().platform = Obj("PlatformH", 1, -2.5f, 0, false);
+		Obj("ChargePlatformV", 4, -1).AddComponent<ChargePlatformVScript>().platform = Obj("PlatformV", 4, -2.5f, 0, false);
 
 		if(name == "level1") {
 			Obj("Study", 6, 3).AddComponent<PutThePointHereScript>();
@@ -69,12 +67,6 @@ public static class Scenes {
 			Obj("CashBox", -7, 4.5f, 0, false);
 			Obj("SparkleParticles", -7, 4.5f, 0, false).AddComponent<ParticleEmitter>();
 		}
-	}
-
-	static GameObject Platform (string name, float x) {
-		GameObject g = Obj(name, x, -2.5f, 0, false);
-		g.transform.localScale = new Vector3(1, 0.3f, 1);
-		return g;
 	}
 
 	static GameObject Button (string name, float x, float y, System.Action onClick) {

@@ -36,6 +36,7 @@ public class pointControllerScript : MonoBehaviour
 
     void Awake ()
     {
+        PlayerPrefs.SetInt("5lvls", PlayerPrefs.GetInt("5lvls") + 1);
         if (PlayerPrefs.GetInt("5lvls") >= 14)
         {
             HZInterstitialAd.show("default");
