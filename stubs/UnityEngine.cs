@@ -94,7 +94,6 @@ namespace UnityEngine {
 		public static void SetInt(string key, int value) { values[key] = value; }
 		public static string GetString(string key) { object v; return values.TryGetValue(key, out v) ? v as string : null; }
 		public static void SetString(string key, string value) { values[key] = value; }
-		public static bool HasKey(string key) { return values.ContainsKey(key); }
 		public static void DeleteAll() { values.Clear(); }
 		public static IEnumerable<KeyValuePair<string, object>> All { get { return values; } }
 	}
@@ -203,14 +202,15 @@ namespace UnityEngine {
 
 	public class BoxCollider2D : Collider2D {
 		public Vector2 size = new Vector2(1, 1);
-		internal bool Contains(float x, float y, float margin) {
-			Vector3 p = transform.position, s = transform.localScale;
-			return Math.Abs(x - p.x) <= size.x * Math.Abs(s.x) / 2 + margin && Math.Abs(y - p.y) <= size.y * Math.Abs(s.y) / 2 + margin;
+		internal bool Contains(float x, float y) {
+			return Overlaps(x, y, 0, 0);
 		}
 		internal bool Overlaps(BoxCollider2D o) {
-			Vector3 p = o.transform.position, s = o.transform.localScale;
-			return Contains(p.x, p.y, 0) || (Math.Abs(p.x - transform.position.x) < (size.x * Math.Abs(transform.localScale.x) + o.size.x * Math.Abs(s.x)) / 2
-				&& Math.Abs(p.y - transform.position.y) < (size.y * Math.Abs(transform.localScale.y) + o.size.y * Math.Abs(s.y)) / 2);
+			return Overlaps(o.transform.position.x, o.transform.position.y, o.size.x * Math.Abs(o.transform.localScale.x), o.size.y * Math.Abs(o.transform.localScale.y));
+		}
+		bool Overlaps(float x, float y, float width, float height) {
+			Vector3 p = transform.position, s = transform.localScale;
+			return Math.Abs(x - p.x) <= (size.x * Math.Abs(s.x) + width) / 2 && Math.Abs(y - p.y) <= (size.y * Math.Abs(s.y) + height) / 2;
 		}
 	}
 
@@ -330,7 +330,7 @@ namespace UnityEngine {
 			Camera cam = Camera.main;
 			if (cam == null) return;
 			Vector3 p = cam.ScreenToWorldPoint(Input.mousePosition);
-			BoxCollider2D hit = Colliders().Where(c => c.Contains(p.x, p.y, 0)).OrderBy(c => c.transform.position.z).FirstOrDefault();
+			BoxCollider2D hit = Colliders().Where(c => c.Contains(p.x, p.y)).OrderBy(c => c.transform.position.z).FirstOrDefault();
 			if (over != null && over != hit) Send(over.gameObject, "OnMouseExit");
 			over = hit;
 			if (hit == null) return;
