@@ -69,7 +69,7 @@ public class ChargeScript : MonoBehaviour {
 		if(fl) {
 			if(Wall6.transform.eulerAngles.z <= needZ && startZ <= 180) {
 				print (Wall6.transform.eulerAngles.z);
-				Wall6.transform.rotation = Quaternion.Euler(new Vector3(0, 0, t*3.5f));
+				Wall6.transform.rotation = Quaternion.Euler(new Vector3(0, 0, startZ + (t - (int)startZ)*3.5f));
 				t++;
 			}
 			else if(Wall6.transform.eulerAngles.z >= needZ && startZ >= 180) {

@@ -136,7 +136,7 @@
 						passedlvlsW21++;
 						PlayerPrefs.SetInt("LevelsPassedW21", passedlvlsW21);
 						PlayerPrefsX.SetIntArray("World21", arrW21);
-						if(arr[Application.loadedLevel - 30] == 2) {
+						if(arrW21[Application.loadedLevel - 30] == 2) {
 							this.fll = false;
 						}
 					}
@@ -160,7 +160,7 @@
 						passedlvlsW22++;
 						PlayerPrefs.SetInt("LevelsPassedW22", passedlvlsW22);
 						PlayerPrefsX.SetIntArray("World22", arrW22);
-						if(arr[Application.loadedLevel - 40] == 2) {
+						if(arrW22[Application.loadedLevel - 40] == 2) {
 							this.fll = false;
 						}
 					}
@@ -171,7 +171,7 @@
 						passedlvlsW31++;
 						PlayerPrefs.SetInt("LevelsPassedW31", passedlvlsW31);
 						PlayerPrefsX.SetIntArray("World31", arrW31);
-						if(arr[Application.loadedLevel - 40] == 2) {
+						if(arrW31[Application.loadedLevel - 60] == 2) {
 							this.fll = false;
 						}
 					}

@@ -34,11 +34,13 @@ public class LevelTests : Game {
 		Assert.Equal(2, PlayerPrefsX.GetIntArray("World1")[2]);
 	}
 
-	[Fact]
-	public void WinningAWorld22LevelSavesItsProgress () {
-		PutPointAndPlay("41", "FinishPoint");
-		Assert.Equal(2, PlayerPrefsX.GetIntArray("World22")[1]);
-		Assert.True(PlayerPrefs.GetInt("LevelsPassedW22") >= 1);
+	[Theory]
+	[InlineData("41", "22", 1)]
+	[InlineData("71", "31", 11)]
+	public void WinningAWorldLevelSavesItsProgressOnce (string level, string world, int index) {
+		PutPointAndPlay(level, "FinishPoint");
+		Assert.Equal(2, PlayerPrefsX.GetIntArray("World" + world)[index]);
+		Assert.Equal(1, PlayerPrefs.GetInt("LevelsPassedW" + world));
 	}
 
 	[Theory]
@@ -72,10 +74,14 @@ public class LevelTests : Game {
 		Assert.Equal(2, Window.win);
 	}
 
-	[Fact]
-	public void ChargeTurnsItsWallByAbout180Degrees () {
-		PutPointAndPlay("4", "Charge");
-		Assert.InRange(GameObject.Find("Wall").transform.eulerAngles.z, 178f, 184f);
+	[Theory]
+	[InlineData(0f)]
+	[InlineData(90f)]
+	public void ChargeTurnsItsWallByAbout180Degrees (float start) {
+		Do("load 4");
+		GameObject.Find("Wall").transform.rotation = Quaternion.Euler(new Vector3(0, 0, start));
+		Do("tap Charge", "run 1", "tap PlayButton", "run 250");
+		Assert.InRange(GameObject.Find("Wall").transform.eulerAngles.z, start + 178f, start + 184f);
 	}
 
 	[Theory]
