@@ -1,5 +1,4 @@
 using UnityEngine;
-using Random = UnityEngine.Random;
 
 public class Facebook : MonoBehaviour {
 	const string AppId = "YOUR_FACEBOOK_APP_ID";

@@ -1,5 +1,5 @@
 // Stand-in for the Unity 4 engine (UnityEngine), which cannot run here: only the members that the
-// game's scripts, PlayerPrefsX and the host call. Engine plays the frame loop of ../shared/DESIGN.md:
+// game's scripts, PlayerPrefsX and the host call. Engine plays Unity's frame loop:
 // Awake/Start, FixedUpdate, 2D box triggers, mouse messages, Update, then destroys and a pending load.
 using System;
 using System.Collections.Generic;
@@ -56,9 +56,6 @@ namespace UnityEngine {
 	public static class Mathf {
 		public static float Min(float a, float b) { return a < b ? a : b; }
 	}
-
-	// Named by Facebook.cs only.
-	public static class Random { }
 
 	public static class Time {
 		public static float timeScale = 1f;
