@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 public class CurVkladkaScript : MonoBehaviour {
 	public GameObject vkladki;
@@ -11,10 +12,10 @@ public class CurVkladkaScript : MonoBehaviour {
 	
 	void Update() {
 		if(_vkladki.isOn[2]) {
-			GetComponent<UnityEngine.UI.Text>().text = "Trails";
+			GetComponent<Text>().text = "Trails";
 		}
 		else if(_vkladki.isOn[3]) {
-			GetComponent<UnityEngine.UI.Text>().text = "Skins";
+			GetComponent<Text>().text = "Skins";
 		}
 	}
 }

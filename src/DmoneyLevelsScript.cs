@@ -117,9 +117,9 @@ public class DmoneyLevelsScript : MonoBehaviour {
 		if(fl) {
 			dmoney += 1;
 			_finish.intDiamond = dmoney;
-			cashbox.GetComponent<UnityEngine.Animator>().Play ("CashBoxShow");
+			cashbox.GetComponent<Animator>().Play ("CashBoxShow");
 			Vector3 direction = transform.position - cashbox.transform.position;
-			GetComponent<UnityEngine.Animator>().Play ("GMMoveToCashBox1");
+			GetComponent<Animator>().Play ("GMMoveToCashBox1");
 			particles.GetComponent<ParticleEmitter>().localVelocity -= direction;
 			Destroy(gameObject, 2.5f);
 			fl = false;

@@ -6,7 +6,7 @@ public class EnterPortalScript : MonoBehaviour {
 	private bool fll;
 	public GameObject pointController;
 	public pointControllerScript _pointC;
-	public UnityEngine.Animator pathPanim;
+	public Animator pathPanim;
 	public GameObject pathPoint;
 	public GameObject ExitPortal;
 	private Vector2 startColscale; 
@@ -31,7 +31,7 @@ public class EnterPortalScript : MonoBehaviour {
 		pointController = GameObject.Find("PointController");
 		_pointC = pointController.GetComponent<pointControllerScript>();
 		pathPoint = GameObject.Find("PathPoint");
-		pathPanim = pathPoint.GetComponent<UnityEngine.Animator>();
+		pathPanim = pathPoint.GetComponent<Animator>();
 		_pathP = pathPoint.GetComponent<PathPointScript>();
 		b = this.collider2D as BoxCollider2D;
 		startColscale = b.size;

@@ -15,7 +15,7 @@ public class ExitWIndowDonateScript : MonoBehaviour {
 
 	void Update () {
 		if(fl) {
-			win.GetComponent<UnityEngine.Animator>().SetBool ("animate", false);
+			win.GetComponent<Animator>().SetBool ("animate", false);
 		}
 	}
 }

@@ -41,7 +41,7 @@
 			passedlvlsW21 = PlayerPrefs.GetInt ("LevelsPassedW21");
 			passedlvlsW22 = PlayerPrefs.GetInt ("LevelsPassedW22");
 			passedlvlsW31 = PlayerPrefs.GetInt ("LevelsPassedW31");
-			anim = GetComponent<UnityEngine.Animator>();
+			anim = GetComponent<Animator>();
 			EndWindow = GameObject.Find ("LevelEndWindow");
 			_window = EndWindow.GetComponent <LevelEndWindowScript>();
 		}

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 public class GMoneyIconScript : MonoBehaviour {
 
@@ -14,19 +15,19 @@ public class GMoneyIconScript : MonoBehaviour {
 	void Update () {
 		dcost = PlayerPrefsX.GetIntArray ("Dcost");
 		gcost = PlayerPrefsX.GetIntArray ("Gcost");
-		GetComponent<UnityEngine.UI.Text>().text = gcost[PlayerPrefs.GetInt("tapped")].ToString();
-		DIAMONDS.GetComponent<UnityEngine.UI.Text>().text = dcost[PlayerPrefs.GetInt("tapped")].ToString();
+		GetComponent<Text>().text = gcost[PlayerPrefs.GetInt("tapped")].ToString();
+		DIAMONDS.GetComponent<Text>().text = dcost[PlayerPrefs.GetInt("tapped")].ToString();
 		if(gcost[PlayerPrefs.GetInt("tapped")] == 0) {
-			GetComponent<UnityEngine.UI.Text>().color = black;
+			GetComponent<Text>().color = black;
 		}
 		else if(gcost[PlayerPrefs.GetInt("tapped")] > 0) {
-			GetComponent<UnityEngine.UI.Text>().color = Color.white;
+			GetComponent<Text>().color = Color.white;
 		}
 		if(dcost[PlayerPrefs.GetInt("tapped")] == 0) {
-			DIAMONDS.GetComponent<UnityEngine.UI.Text>().color = black;
+			DIAMONDS.GetComponent<Text>().color = black;
 		}
 		else if(dcost[PlayerPrefs.GetInt("tapped")] > 0) {
-			DIAMONDS.GetComponent<UnityEngine.UI.Text>().color = Color.white;
+			DIAMONDS.GetComponent<Text>().color = Color.white;
 		}
 	}
 }

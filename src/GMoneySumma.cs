@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 public class GMoneySumma : MonoBehaviour {
 
@@ -9,7 +10,7 @@ public class GMoneySumma : MonoBehaviour {
 	}
 
 	void Update () {
-		GetComponent<UnityEngine.UI.Text>().text = PlayerPrefs.GetInt("Gmoney").ToString();
-		dmoney.GetComponent<UnityEngine.UI.Text>().text = PlayerPrefs.GetInt("Dmoney").ToString();
+		GetComponent<Text>().text = PlayerPrefs.GetInt("Gmoney").ToString();
+		dmoney.GetComponent<Text>().text = PlayerPrefs.GetInt("Dmoney").ToString();
 	}
 }

@@ -5,11 +5,11 @@ public class HelpUsScript : MonoBehaviour {
 	private bool fl1;
 	private bool fl2;
 	public GameObject wind;
-	public UnityEngine.Animator anim;
+	public Animator anim;
 
 	void Start () {
 		wind = GameObject.Find("HelpUsWindow");
-		anim = wind.GetComponent<UnityEngine.Animator>();
+		anim = wind.GetComponent<Animator>();
 		fl1 = false;
 		fl2 = true;
 	}

@@ -24,10 +24,10 @@ public class LevelEndWindowScript : MonoBehaviour {
 		if(appear == true) {
 			Time.timeScale = 1.0f;
 			_path.gameObject.SetActive (false);
-			GetComponent<UnityEngine.Animator>().SetBool ("animate", true);
+			GetComponent<Animator>().SetBool ("animate", true);
 		}
 		if(appear == false) {
-			GetComponent<UnityEngine.Animator>().SetBool ("animate", false);
+			GetComponent<Animator>().SetBool ("animate", false);
 			_path.gameObject.SetActive (true);
 		}
 	}
