@@ -161,8 +161,6 @@ public class BuyScript : MonoBehaviour {
 			if(fl == true)
 			{
 			
-			int temporary =PlayerPrefs.GetInt("tapped");
-			PlayerPrefs.SetInt("tapped" , temporary);
 			
 
 				if(PlayerPrefs.GetInt ("Gmoney")>= gcost[PlayerPrefs.GetInt("tapped")]) 

@@ -4,7 +4,6 @@ public class Facebook : MonoBehaviour {
 	const string AppId = "YOUR_FACEBOOK_APP_ID";
 	const string ShareUrl = "http://www.facebook.com/dialog/feed";
 	private bool fl = false;
-	private string test_name = null;
 
 	public static void Share(string link, string pictureLink, string name, string caption, string description, string redirectUri)
 	{
@@ -24,10 +23,9 @@ public class Facebook : MonoBehaviour {
 
 	void FixedUpdate () {
 		if(fl) {
-			test_name = "Check out the new logical game!";
 			Share("https://play.google.com/store/apps/details?id=com.example.smartpoint",
 			      "https://images.example/smartpoint/main_picture.png",
-			      test_name,
+			      "Check out the new logical game!",
 			      "Smart Pointer",
 			      "Try it on Google Play!",
 			      "https://www.facebook.com/");
