@@ -9,7 +9,7 @@ public class ChargePlatformHScript : MonoBehaviour {
 	public bool quest = false;
 	public bool questfl = false;
 	private Vector3 startscale;
-	private Vector3 startscaleExit;
+	private Vector3 startscalePlatform;
 	public AudioClip audos;
 	public GameObject questGO;
 	public QuestScript _quest;
@@ -21,7 +21,7 @@ public class ChargePlatformHScript : MonoBehaviour {
 		questGO = GameObject.Find ("Quest");
 		_quest = questGO.GetComponent<QuestScript>();
 		startscale = gameObject.transform.localScale;
-		startscaleExit = platform.transform.localScale;
+		startscalePlatform = platform.transform.localScale;
 		
 	}
 
@@ -42,8 +42,8 @@ public class ChargePlatformHScript : MonoBehaviour {
 	void FixedUpdate () {
 		if(fl && i == 0)
 		{
-			float setXAngle = Time.deltaTime * 4f;
-			platform.transform.position = Vector3.MoveTowards(platform.transform.position, new Vector3(startX + platform.transform.localScale.x * 3, startY , 0),setXAngle);
+			float step = Time.deltaTime * 4f;
+			platform.transform.position = Vector3.MoveTowards(platform.transform.position, new Vector3(startX + platform.transform.localScale.x * 3, startY , 0),step);
 
 
 			if(platform.transform.position == new Vector3(startX + platform.transform.localScale.x * 3, startY , 0))
@@ -56,8 +56,8 @@ public class ChargePlatformHScript : MonoBehaviour {
 
 		if(fl && i == 1)
 		{
-			float setXAngle = Time.deltaTime * 4f;
-			platform.transform.position = Vector3.MoveTowards(platform.transform.position, new Vector3(startX - platform.transform.localScale.x * 3, startY , 0),setXAngle);
+			float step = Time.deltaTime * 4f;
+			platform.transform.position = Vector3.MoveTowards(platform.transform.position, new Vector3(startX - platform.transform.localScale.x * 3, startY , 0),step);
 
 
 		    if(platform.transform.position == new Vector3(startX - platform.transform.localScale.x * 3, startY , 0))
@@ -85,7 +85,7 @@ public class ChargePlatformHScript : MonoBehaviour {
 
 
 	void Update() {
-		if (platform.transform.localScale.x  >= startscaleExit.x && platform.transform.localScale.y >= startscaleExit.y) {
+		if (platform.transform.localScale.x  >= startscalePlatform.x && platform.transform.localScale.y >= startscalePlatform.y) {
 			platform.transform.localScale-= vect;
 		}
 		
@@ -93,14 +93,14 @@ public class ChargePlatformHScript : MonoBehaviour {
 			transform.localScale-= vect;
 		}
 		
-		if(transform.localScale == startscale && platform.transform.localScale == startscaleExit)
+		if(transform.localScale == startscale && platform.transform.localScale == startscalePlatform)
 		{print("FALSIM QUEST");
 			_quest.quest = false;
 			quest = false;
 		}
 		if (quest == true) {
 						transform.localScale = startscale * 1.3f;
-						platform.transform.localScale = startscaleExit * 1.3f;
+						platform.transform.localScale = startscalePlatform * 1.3f;
 						quest = false;
 			
 

@@ -10,7 +10,7 @@ public class ChargePlatformVScript : MonoBehaviour {
 	public bool quest = false;
 	public bool questfl = false;
 	private Vector3 startscale;
-	private Vector3 startscaleExit;
+	private Vector3 startscalePlatform;
 		public GameObject questGO;
 	public QuestScript _quest;
 	private Vector3 vect = new Vector3(0.03f, 0.03f, 0);
@@ -21,7 +21,7 @@ public class ChargePlatformVScript : MonoBehaviour {
 				questGO = GameObject.Find ("Quest");
 		_quest = questGO.GetComponent<QuestScript>();
 		startscale = gameObject.transform.localScale;
-		startscaleExit = platform.transform.localScale;
+		startscalePlatform = platform.transform.localScale;
 		
 	}
 
@@ -58,8 +58,8 @@ public class ChargePlatformVScript : MonoBehaviour {
 	void FixedUpdate () {
 		if(fl && i == 0)
 		{
-			float setYAngle = Time.deltaTime * 4f;
-			platform.transform.position = Vector3.MoveTowards(platform.transform.position, new Vector3(startX ,startY +  platform.transform.localScale.x * 3, 0),setYAngle);
+			float step = Time.deltaTime * 4f;
+			platform.transform.position = Vector3.MoveTowards(platform.transform.position, new Vector3(startX ,startY +  platform.transform.localScale.x * 3, 0),step);
 			
 			
 			if(platform.transform.position == new Vector3(startX ,startY +  platform.transform.localScale.x * 3, 0))
@@ -72,8 +72,8 @@ public class ChargePlatformVScript : MonoBehaviour {
 		
 		if(fl && i == 1)
 		{print("VNIZ!");
-			float setYAngle = Time.deltaTime * 4f;
-			platform.transform.position = Vector3.MoveTowards(platform.transform.position, new Vector3(startX ,startY -  platform.transform.localScale.x * 3, 0),setYAngle);
+			float step = Time.deltaTime * 4f;
+			platform.transform.position = Vector3.MoveTowards(platform.transform.position, new Vector3(startX ,startY -  platform.transform.localScale.x * 3, 0),step);
 			
 			if(platform.transform.position == new Vector3(startX ,startY -  platform.transform.localScale.x * 3, 0))
 			{i = 0;
@@ -84,13 +84,13 @@ public class ChargePlatformVScript : MonoBehaviour {
 		
 	}
 	void Update() {
-		if (platform.transform.localScale.x  >= startscaleExit.x && platform.transform.localScale.y >= startscaleExit.y) {
+		if (platform.transform.localScale.x  >= startscalePlatform.x && platform.transform.localScale.y >= startscalePlatform.y) {
 			platform.transform.localScale-= vect;
 		}
 		if (gameObject.transform.localScale.x  >= startscale.x && transform.localScale.y >= startscale.y) {
 			transform.localScale-= vect;
 		}
-		if(transform.localScale == startscale && platform.transform.localScale == startscaleExit)
+		if(transform.localScale == startscale && platform.transform.localScale == startscalePlatform)
 		{	
 			print("FALSIM QUEST");
 			_quest.quest = false;
@@ -99,7 +99,7 @@ public class ChargePlatformVScript : MonoBehaviour {
 		}
 		if (quest == true) {
 						transform.localScale = startscale * 1.3f;
-						platform.transform.localScale = startscaleExit * 1.3f;
+						platform.transform.localScale = startscalePlatform * 1.3f;
 						quest = false;
 			
 				}

@@ -12,7 +12,7 @@ public class ChargeScript : MonoBehaviour {
 	public bool quest = false;
 	public bool questfl;
 	private Vector3 startscale;
-	private Vector3 startscaleExit;
+	private Vector3 startscaleWall;
 	public GameObject questGO;
 	public QuestScript _quest;
 	
@@ -20,7 +20,7 @@ public class ChargeScript : MonoBehaviour {
 		questGO = GameObject.Find("Quest");
 		_quest = questGO.GetComponent<QuestScript>();
 		startscale = this.transform.localScale;
-		startscaleExit = Wall6.transform.localScale;
+		startscaleWall = Wall6.transform.localScale;
 	}
 
 	void OnMouseDown () {
@@ -55,13 +55,13 @@ public class ChargeScript : MonoBehaviour {
 	}
 
 	void FixedUpdate () {
-		if(Wall6.transform.localScale.x >= startscaleExit.x && Wall6.transform.localScale.y >= startscaleExit.y) {
+		if(Wall6.transform.localScale.x >= startscaleWall.x && Wall6.transform.localScale.y >= startscaleWall.y) {
 			Wall6.transform.localScale -= vect;
 		}
 		if(this.transform.localScale.x >= startscale.x && this.transform.localScale.y >= startscale.y) {
 			this.transform.localScale -= vect;
 		}
-		if(this.transform.localScale == startscale && Wall6.transform.localScale == startscaleExit) {
+		if(this.transform.localScale == startscale && Wall6.transform.localScale == startscaleWall) {
 			print ("FALSIM QUEST");
 			_quest.quest = false;
 			quest = false;
@@ -83,7 +83,7 @@ public class ChargeScript : MonoBehaviour {
 		}
 		if(quest) {
 			this.transform.localScale = startscale*1.3f;
-			Wall6.transform.localScale = startscaleExit*1.3f;
+			Wall6.transform.localScale = startscaleWall*1.3f;
 			quest = false;
 		}
 	}
