@@ -124,15 +124,15 @@ public class pointControllerScript : MonoBehaviour
                 audio.clip = audos;
                 audio.Play();
             } 
-            Vector3 arru;
+            Vector3 mousePos;
 
-			arru = new Vector3(Input.mousePosition.x, Input.mousePosition.y, 10f);
+			mousePos = new Vector3(Input.mousePosition.x, Input.mousePosition.y, 10f);
 
-            arru.z = -1f * camera.transform.position.z;
-            pointsCoord[i] = Camera.main.ScreenToWorldPoint(arru);
+            mousePos.z = -1f * camera.transform.position.z;
+            pointsCoord[i] = Camera.main.ScreenToWorldPoint(mousePos);
             pointsCoord[i].z = -0.01f;
             pointPath[i] = (Transform) Instantiate(PointPrefab, pointsCoord[i], transform.rotation);
-            pointsLeft[i] = (Transform) Instantiate(PointsLeftPrefab, Camera.main.ScreenToViewportPoint(arru - new Vector3(Screen.width * 0.06f, -Screen.height * 0.14f, 0f)), transform.rotation);
+            pointsLeft[i] = (Transform) Instantiate(PointsLeftPrefab, Camera.main.ScreenToViewportPoint(mousePos - new Vector3(Screen.width * 0.06f, -Screen.height * 0.14f, 0f)), transform.rotation);
             pointPath[i].renderer.material.color = Color.black;
             pointPath[i].transform.localScale = new Vector3(0.7f, 0.7f, 1f);
             i++;
